@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class onTriggerEnter_stone : MonoBehaviour {
+
+	public virtual void OnCollisionEnter (Collision col){
+		
+	}
+
+}
