@@ -27,6 +27,7 @@ public class crdit : MonoBehaviour
                 credit_p.transform.position = new Vector3(-0.229269f, -38.64478f, -16.00513f);
                 Directional_light.GetComponent<Light>().intensity = 0.5f;
                 gameobject_mainmenu.transform.position = new Vector3(5.985736f, 24.55884f, 19.1217f);
+                gameobject_mainmenu.SendMessage("resetbtn");
             }
         }
     }
