@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -16,21 +18,17 @@ public sealed class Play : IDisposable
     readonly string prefs = Path.GetTempFileName();
     public readonly Game game;
 
+    // The scripts' static fields as they are at launch, read before any test plays.
+    static readonly List<KeyValuePair<FieldInfo, object>> launch = typeof(Shooter).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly)
+        .Select(f => new KeyValuePair<FieldInfo, object>(f, f.GetValue(null))).ToList();
+
     public Play(string scene, string prefsText = "")
     {
-        foreach (Type type in typeof(Shooter).Assembly.GetTypes())
+        foreach (KeyValuePair<FieldInfo, object> field in launch)
         {
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (!field.IsLiteral && !field.IsInitOnly)
-                {
-                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-                }
-            }
-            if (type.TypeInitializer != null)
-            {
-                type.TypeInitializer.Invoke(null, null);
-            }
+            field.Key.SetValue(null, field.Value);
         }
         File.WriteAllText(prefs, prefsText.Replace(';', '\n'));
         PlayerPrefs.path = prefs;
@@ -54,6 +52,12 @@ public sealed class Play : IDisposable
     public string Throw(string target = "can1", float hold = 0)
     {
         return Run("point new_ball", "down", "wait " + hold, "point " + target, "up");
+    }
+
+    // All that the game printed since it started.
+    public string Output
+    {
+        get { return output.ToString(); }
     }
 
     public string Show(string name)
