@@ -82,11 +82,9 @@ public static class Scenes
             more.rollOverTexture = Art("rollOverTexture");
             more.gui_texture = button;
             more.ButtonSound = Clip("ButtonSound");
-            more.gameobject_mainmenu = menu;
         }
 
         crdit credits = Obj("credits", 0, 0, 0).AddComponent<crdit>();
-        all.gameCredits = credits.gameObject;
         credits.gameobject_mainmenu = menu;
         credits.Directional_light = Obj("light", 0, 50, 0);
         credits.Directional_light.AddComponent<Light>().intensity = 0.5f;
@@ -107,7 +105,6 @@ public static class Scenes
         stones.speed = new[] { 20, 22, 24, 26, 28, 30 };
         stones.projectile = stone;
         stones.simple_ball_texture = Art("simple_ball_texture", 6);
-        stones._light = credits.Directional_light;
         stonethrow thrower = Obj("thrower", 0, 5, -30).AddComponent<stonethrow>();
         thrower.projectile = stone;
     }
@@ -119,12 +116,7 @@ public static class Scenes
             GUITexture button = Button(name);
             mainmenu_btns buttonScript = button.gameObject.AddComponent<mainmenu_btns>();
             buttonScript.buttonName = name;
-            buttonScript.normalTexture = Art("normalTexture");
-            buttonScript.rollOverTexture = Art("rollOverTexture");
             buttonScript.gui_texture = button;
-            buttonScript.beep = Clip("beep");
-            buttonScript.offTexture = Art("offTexture");
-            buttonScript.onTexture = Art("onTexture");
         }
         GameObject.Find("play").AddComponent<RevMobAds>();
         MusicButton music = Button("music").gameObject.AddComponent<MusicButton>();
@@ -153,15 +145,10 @@ public static class Scenes
         select.scene_renderer = Animated(Body("scene", "selectscene", 0, 0, 0));
         select.lock_renderer = Animated(Body("lock", "Untagged", 0, 0, 7));
         select.lock_gameobject = select.lock_renderer.transform;
-        select.yes_texture = new Texture2D[0];
-        select.yes_renderer = new Renderer[0];
-        select.no_texture = new Texture2D[0];
-        select.no_renderer = new Renderer[0];
         select.left_arrow_Texture = Art("left_arrow_Texture", 2);
         select.right_arrow_Texture = Art("right_arrow_Texture", 2);
         select.Scene_normal_Texture = Art("Scene_normal_Texture", 4);
         select.Scene_rollover_Texture = Art("Scene_rollover_Texture", 4);
-        select.lock_texture = Art("lock_texture", 1);
         select.ButtonSound = Clip("ButtonSound");
         select.textHints = Obj("textHints", 0, 0, 0).AddComponent<GUIText>();
         select.Score_get_for_next_scene = new[] { 2000, 4000, 5000, 6000 };
@@ -175,8 +162,6 @@ public static class Scenes
         scene.texture = scenes[0];
         select_scene_btn select = scene.gameObject.AddComponent<select_scene_btn>();
         select.gui_texture = scene;
-        select.select_scene_gui_texture = scene;
-        select.beep = Clip("beep");
         foreach (string name in new[] { "leftarrow", "rightarrow" })
         {
             GUITexture button = Button(name);
@@ -187,7 +172,6 @@ public static class Scenes
             arrow.gui_texture = button;
             arrow.scenes = scenes;
             arrow.select_scene_gui_texture = scene;
-            arrow.beep = Clip("beep");
         }
     }
 
@@ -211,7 +195,6 @@ public static class Scenes
             can.AddComponent<AudioSource>();
             TriggerZone zone = can.AddComponent<TriggerZone>();
             zone.SoundCollisionWithGround = Clip("SoundCollisionWithGround");
-            zone.SoundCollisionWithWall = Clip("SoundCollisionWithWall");
             zone.SoundCollisionWithball = Clip("SoundCollisionWithball");
         }
         GameObject explosionCan = Body("explosion_can", "Explosion_can", 8, 5, 10);
@@ -231,11 +214,7 @@ public static class Scenes
         extra.ExtraEffect.gameObject.AddComponent<Renderer>();
         extra.ExtraEffect.gameObject.AddComponent<extraballeffect>();
 
-        throw_ball_calculation calculation = Obj("shooter1", 0, 20, -50).AddComponent<throw_ball_calculation>();
-        calculation.swapslow = Clip("swapslow");
-        calculation.swapmediumslow = Clip("swapmediumslow");
-        calculation.swapfast = Clip("swapfast");
-        calculation.swapmediumfast = Clip("swapmediumfast");
+        Obj("shooter1", 0, 20, -50).AddComponent<throw_ball_calculation>();
         GameObject newBall = Body("new_ball", "newball", 3, 20, -50);
         setballmovements movements = newBall.AddComponent<setballmovements>();
         movements.posCam1 = Obj("ball_position", 3, 19.5f, -50).transform;
@@ -253,7 +232,6 @@ public static class Scenes
         shooter.ballModel = newBall.GetComponent<Renderer>();
         shooter.swapslow = Clip("swapslow");
         shooter.swapmediumslow = Clip("swapmediumslow");
-        shooter.swapfast = Clip("swapfast");
         shooter.swapmediumfast = Clip("swapmediumfast");
         shooter.Level_completed = Clip("Level_completed");
         shooter.Level_failed = Clip("Level_failed");
@@ -298,7 +276,6 @@ public static class Scenes
             replayButton.normalTexture = Art("normalTexture");
             replayButton.rollOverTexture = Art("rollOverTexture");
             replayButton.replay = replay;
-            replayButton.beep = Clip("beep");
             return;
         }
         GameObject dialog = Obj("backdialog", 0, 30, -50);
@@ -324,7 +301,6 @@ public static class Scenes
         soundrelatedwithball sounds = ball.AddComponent<soundrelatedwithball>();
         sounds.SoundTable = Clip("SoundTable");
         sounds.SoundWall = Clip("SoundWall");
-        sounds.SoundMirror = Clip("SoundMirror");
         sounds.Sound_Explosion = Clip("Sound_Explosion");
         sounds.Sound_bonus = Clip("Sound_bonus");
         sounds.Sound_grill = Clip("Sound_grill");

@@ -17,14 +17,11 @@ namespace UnityEngine
     {
         Began,
         Moved,
-        Stationary,
-        Ended,
-        Canceled
+        Ended
     }
 
     public enum RuntimePlatform
     {
-        LinuxPlayer,
         Android
     }
 
@@ -129,7 +126,8 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
+        // Set by the host.
+        public static RuntimePlatform platform;
 
         // Takes effect at the end of the frame.
         public static void LoadLevel(string name)

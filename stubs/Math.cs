@@ -101,16 +101,12 @@ namespace UnityEngine
         }
     }
 
+    // Only passed to Debug.DrawLine, which draws nothing here.
     public struct Color
     {
-        public float r;
-        public float g;
-        public float b;
-        public float a;
-
         public static Color red
         {
-            get { return new Color { r = 1, a = 1 }; }
+            get { return new Color(); }
         }
     }
 }

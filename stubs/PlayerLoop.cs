@@ -106,7 +106,7 @@ namespace UnityEngine
         }
 
         // What a player would see or hear and this machine can't show: one line on standard output.
-        public static void Write(string line)
+        internal static void Write(string line)
         {
             Console.Out.WriteLine(line);
         }
