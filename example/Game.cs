@@ -91,7 +91,12 @@ public class Game
     // One frame with one touch at the centre of NAME's GUITexture.
     public void Touch(string name, TouchPhase phase)
     {
-        Input.touches = new[] { new UnityEngine.Touch(phase, Need(name).GetComponent<GUITexture>().pixelInset.center) };
+        GUITexture gui = Need(name).GetComponent<GUITexture>();
+        if (gui == null)
+        {
+            throw new ArgumentException(name + " has no GUITexture to touch");
+        }
+        Input.touches = new[] { new UnityEngine.Touch(phase, gui.pixelInset.center) };
         Frame();
     }
 

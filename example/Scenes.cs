@@ -232,6 +232,7 @@ public static class Scenes
         shooter.ballModel = newBall.GetComponent<Renderer>();
         shooter.swapslow = Clip("swapslow");
         shooter.swapmediumslow = Clip("swapmediumslow");
+        shooter.swapfast = Clip("swapfast");
         shooter.swapmediumfast = Clip("swapmediumfast");
         shooter.Level_completed = Clip("Level_completed");
         shooter.Level_failed = Clip("Level_failed");

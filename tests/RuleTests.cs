@@ -4,8 +4,8 @@ using Xunit;
 public class RuleTests
 {
     [Theory]
-    [InlineData(0, 15, "swapmediumslow")]
-    [InlineData(0.6, 25, "swapmediumslow")]
+    [InlineData(0, 15, "swapfast")]
+    [InlineData(0.6, 25, "swapfast")]
     [InlineData(0.8, 30, "swapmediumfast")]
     [InlineData(1.0, 40, "swapmediumslow")]
     [InlineData(1.3, 60, "swapmediumslow")]

@@ -287,7 +287,7 @@ public class selectscene : MonoBehaviour {
 		
 		total_score = PlayerPrefs.GetInt("Total Score"+objsceneno);
 		
-		if(total_score <= Score_get_for_next_scene[objsceneno-1])
+		if(total_score < Score_get_for_next_scene[objsceneno-1])
 			Shooter.is_show_window_nextsceneopen = false;
 		else
 			Shooter.is_show_window_nextsceneopen = true;

@@ -398,7 +398,7 @@ public class Shooter : MonoBehaviour {
 		
 		if (is_sound_on){
 			if ( power==250 || power==140)
-				GetComponent<AudioSource>().PlayOneShot(swapmediumslow);
+				GetComponent<AudioSource>().PlayOneShot(swapfast);
 			else if (power==100)
 				GetComponent<AudioSource>().PlayOneShot(swapmediumfast);
 			else if (power==60 || power==45)

@@ -33,7 +33,8 @@ public class play : MonoBehaviour
 
     public void OnMouseUp()
     {
-        GetComponent<AudioSource>().PlayOneShot(beep);
+        if (PlayerPrefs.GetInt("sound") == 1)
+            GetComponent<AudioSource>().PlayOneShot(beep);
         if (buttonName == "play")
         {
             Application.LoadLevel("select scene");
