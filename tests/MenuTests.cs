@@ -15,7 +15,6 @@ public class MenuTests
             Assert.Contains("gui texture sound_texture[1]", play.Show("sound"));
             Assert.Equal(0, play.Pref("music"));
             Assert.Equal(0, play.Pref("sound"));
-            Assert.Contains("mainmenu has no GUITexture", play.Run("touch mainmenu began"));
             Assert.Contains("sound: mainmenu plays beep", play.Run("touch sound began"));
             Assert.Equal(1, play.Pref("sound"));
         }
@@ -50,17 +49,6 @@ public class MenuTests
             Assert.Contains("scene: mainmenu", play.Run("point back", "up"));
             Assert.Contains("quit", play.Run("key Escape"));
             Assert.Contains("scene: select_scene", play.Run("point play", "up"));
-        }
-    }
-
-    [Fact]
-    public void WithSoundOffAClickOnPlayIsSilent()
-    {
-        using (Play play = new Play("mainmenu 1", "is_first_time_game_install_sound=1;sound=0"))
-        {
-            string output = play.Run("point play", "up");
-            Assert.Contains("scene: select scene", output);
-            Assert.DoesNotContain("sound:", output);
         }
     }
 

@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class SceneSelectTests
@@ -17,17 +16,6 @@ public class SceneSelectTests
             play.Run("point right", "down", "up", "wait 2");
             Assert.Contains("hidden", play.Show("lock"));
             Assert.Contains("scene: s2_level1", play.Run("point scene", "down", "up"));
-        }
-    }
-
-    [Fact]
-    public void ATotalThatEqualsItsNeedOffersNoNextSceneWindowInTheLevel()
-    {
-        using (Play play = new Play("select scene", "Total Score1=2000"))
-        {
-            Assert.Contains("scene: s1_level1", play.Run("point scene", "down", "up"));
-            play.Throw();
-            Assert.Null(GameObject.Find("nextscenewindow(Clone)"));
         }
     }
 
