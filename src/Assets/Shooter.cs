@@ -195,7 +195,7 @@ public class Shooter : MonoBehaviour {
 					
 					power=throw_ball_calculation.definepower;
 					projectileSpeed=throw_ball_calculation.definespeed;
-					Rigidbody projectilecloned = (Rigidbody) Instantiate (projectile, transform.position, Quaternion.identity  );
+					Rigidbody projectilecloned = Instantiate (projectile, transform.position, Quaternion.identity  );
 					
 					projectilecloned.AddForce((hit.point-transform.position)*power);
 					
@@ -447,65 +447,65 @@ public class Shooter : MonoBehaviour {
 	public  void show_level_no_scene1(){
 		if (levelNo <=5){
 			Debug.Log("1");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-1];
 		}
 		
 		else if  (levelNo >5 && levelNo <=10 ){
 			Debug.Log("6");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-6];
 		}
 		else if  (levelNo >10 && levelNo <=15 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-11];
 		}
 			
 			
 			else if  (levelNo >15 && levelNo <=20 ){
 				Debug.Log("12");
-				mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+				mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 				mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
+				mod2=Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
 				mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod3=(GameObject)Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
+				mod3=Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
 				mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
+				mod4=Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
 				mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-16];
 			}
 			else   if  (levelNo >20 && levelNo <=25 ){
 				Debug.Log("12");
-				mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+				mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 				mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
+				mod2=Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
 				mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod3=(GameObject)Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
+				mod3=Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
 				mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
+				mod4=Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
 				mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod5=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,76.1657f,97.0463f),Quaternion.identity);
+				mod5=Instantiate(levelnoObject,new Vector3(-3.671444f,76.1657f,97.0463f),Quaternion.identity);
 				mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-21];
 			}
 			else if (levelNo >25 && levelNo <= 30){
 				Debug.Log("12");
-				mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
+				mod1=Instantiate(levelnoObject,new Vector3(-16.50935f,83.88792f,97.0463f),Quaternion.identity);
 				mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
+				mod2=Instantiate(levelnoObject,new Vector3(-3.671444f,83.88792f,97.0463f),Quaternion.identity);
 				mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod3=(GameObject)Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
+				mod3=Instantiate(levelnoObject,new Vector3(8.63786f,83.88792f,97.0463f),Quaternion.identity);
 				mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
+				mod4=Instantiate(levelnoObject,new Vector3(-16.50935f,76.1657f,97.0463f),Quaternion.identity);
 				mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod5=(GameObject)Instantiate(levelnoObject,new Vector3(-3.671444f,76.1657f,97.0463f),Quaternion.identity);
+				mod5=Instantiate(levelnoObject,new Vector3(-3.671444f,76.1657f,97.0463f),Quaternion.identity);
 				mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-				mod6=(GameObject)Instantiate(levelnoObject,new Vector3(8.63786f,76.1657f,97.0463f),Quaternion.identity);
+				mod6=Instantiate(levelnoObject,new Vector3(8.63786f,76.1657f,97.0463f),Quaternion.identity);
 				mod6.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-26];
 			}
 			
@@ -515,65 +515,65 @@ public class Shooter : MonoBehaviour {
 	public  void show_level_no_scene2(){
 		if (levelNo <=5){
 			Debug.Log("1");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-1];
 		}
 		
 		else if  (levelNo >5 && levelNo <=10 ){
 			Debug.Log("6");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-6];
 		}
 		else if  (levelNo >10 && levelNo <=15 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-11];
 		}
 		
 		
 		else if  (levelNo >15 && levelNo <=20 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-16];
 		}
 		else   if  (levelNo >20 && levelNo <=25 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-43.47758f,96.52193f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(27.94358f,-43.47758f,96.52193f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-21];
 		}
 		else if (levelNo >25 && levelNo <= 30){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(15.86239f,-36.12883f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(27.94358f,-36.12883f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(40.02477f,-36.12883f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(15.86239f,-43.47758f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(27.94358f,-43.47758f,96.52193f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(27.94358f,-43.47758f,96.52193f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod6=(GameObject)Instantiate(levelnoObject,new Vector3(40.02477f,-43.47758f,96.52193f),Quaternion.identity);
+			mod6=Instantiate(levelnoObject,new Vector3(40.02477f,-43.47758f,96.52193f),Quaternion.identity);
 			mod6.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-26];
 		}
 		
@@ -585,65 +585,65 @@ public class Shooter : MonoBehaviour {
 		
 		if (levelNo <=5){
 			Debug.Log("1");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-1];
 		}
 		
 		else if  (levelNo >5 && levelNo <=10 ){
 			Debug.Log("6");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-6];
 		}
 		else if  (levelNo >10 && levelNo <=15 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-11];
 		}
 		
 		
 		else if  (levelNo >15 && levelNo <=20 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-16];
 		}
 		else   if  (levelNo >20 && levelNo <=25 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-29.808f,96.52193f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(-18.10117f,-29.808f,96.52193f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-21];
 		}
 		else if (levelNo >25 && levelNo <= 30){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-30.23136f,-22.70735f,96.52193f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-18.10117f,-22.70735f,96.52193f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-5.970985f,-22.70735f,96.52193f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(-30.23136f,-29.808f,96.52193f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(-18.10117f,-29.808f,96.52193f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(-18.10117f,-29.808f,96.52193f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod6=(GameObject)Instantiate(levelnoObject,new Vector3(-5.970985f,-29.808f,96.52193f),Quaternion.identity);
+			mod6=Instantiate(levelnoObject,new Vector3(-5.970985f,-29.808f,96.52193f),Quaternion.identity);
 			mod6.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-26];
 		}
 		
@@ -653,65 +653,65 @@ public class Shooter : MonoBehaviour {
 	public  void show_level_no_scene4(){
 		if (levelNo <=5){
 			Debug.Log("1");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-1];
 		}
 		
 		else if  (levelNo >5 && levelNo <=10 ){
 			Debug.Log("6");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-6];
 		}
 		else if  (levelNo >10 && levelNo <=15 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-11];
 		}
 		
 		
 		else if  (levelNo >15 && levelNo <=20 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-16];
 		}
 		else   if  (levelNo >20 && levelNo <=25 ){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(22.70381f,118.2591f,96.17793f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(22.70381f,118.2591f,96.17793f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-21];
 		}
 		else if (levelNo >25 && levelNo <= 30){
 			Debug.Log("12");
-			mod1=(GameObject)Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
+			mod1=Instantiate(levelnoObject,new Vector3(-27.91928f,118.2591f,96.17793f),Quaternion.identity);
 			mod1.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod2=(GameObject)Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
+			mod2=Instantiate(levelnoObject,new Vector3(-14.2762f,118.2591f,96.17793f),Quaternion.identity);
 			mod2.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod3=(GameObject)Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
+			mod3=Instantiate(levelnoObject,new Vector3(-1.710201f,118.2591f,96.17793f),Quaternion.identity);
 			mod3.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod4=(GameObject)Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
+			mod4=Instantiate(levelnoObject,new Vector3(10.8558f,118.2591f,96.17793f),Quaternion.identity);
 			mod4.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod5=(GameObject)Instantiate(levelnoObject,new Vector3(22.70381f,118.2591f,96.17793f),Quaternion.identity);
+			mod5=Instantiate(levelnoObject,new Vector3(22.70381f,118.2591f,96.17793f),Quaternion.identity);
 			mod5.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[4];
-			mod6=(GameObject)Instantiate(levelnoObject,new Vector3(35.26981f,118.2591f,96.17793f),Quaternion.identity);
+			mod6=Instantiate(levelnoObject,new Vector3(35.26981f,118.2591f,96.17793f),Quaternion.identity);
 			mod6.GetComponent<Renderer>().material.mainTexture=LevelnoTexture[levelNo-26];
 		}
 		
@@ -725,7 +725,7 @@ public class Shooter : MonoBehaviour {
 	public void show_handHelp(){
 		if (levelNo==1){
 			
-			handhelp=(GameObject)Instantiate(handHelpObject,new Vector3(0.483556f,21.2562f,-52.49283f),Quaternion.identity);
+			handhelp=Instantiate(handHelpObject,new Vector3(0.483556f,21.2562f,-52.49283f),Quaternion.identity);
 			is_hand_created=true;
 		}
 		
@@ -772,7 +772,7 @@ public class Shooter : MonoBehaviour {
 		       );
 		if (( (total_score+score.scores) >=each_screen_score[sceneNo-1] )&& !is_show_window_nextsceneopen && sceneNo <4){
 			
-			GameObject temp=(GameObject)Instantiate(nextscene_window_open,new Vector3(1.2f,32,-52.66117f),Quaternion.identity);
+			Instantiate(nextscene_window_open,new Vector3(1.2f,32,-52.66117f),Quaternion.identity);
 			
 			
 			

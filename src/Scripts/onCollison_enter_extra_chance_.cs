@@ -16,7 +16,7 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
 			Shooter.total_throw_ball--;
 			GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
 			Destroy(gameObject);
-			Rigidbody ExtraEffectclaone = (Rigidbody)Instantiate (ExtraEffect, ob_partical_position.transform.position, Quaternion.Euler (0, 180, 0));
+			Rigidbody ExtraEffectclaone = Instantiate (ExtraEffect, ob_partical_position.transform.position, Quaternion.Euler (0, 180, 0));
 			ExtraEffectclaone.velocity = 100 * new Vector3(0, 1, 0);
 
 		}

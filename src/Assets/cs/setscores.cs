@@ -79,23 +79,23 @@ public class setscores : MonoBehaviour {
 		// 0<= scores <=9
 		if( scores <= 9 ){
 			best_score_renderer[0].material.mainTexture = best_score_texture[scores];
-			((Renderer) best_score_renderer[1].GetComponent<Renderer>()).enabled = false;
-			((Renderer) best_score_renderer[2].GetComponent<Renderer>()).enabled = false;
-			((Renderer) best_score_renderer[3].GetComponent<Renderer>()).enabled = false;
+			best_score_renderer[1].GetComponent<Renderer>().enabled = false;
+			best_score_renderer[2].GetComponent<Renderer>().enabled = false;
+			best_score_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		}
 
 		//10<= scores <=99
 		if(scores>=10 && scores <= 99 ){
-			ans = (int)scores/10;
+			ans = scores/10;
 			a = scores-ans*10;
 			b = ans;
 
 			best_score_renderer[0].material.mainTexture = best_score_texture[a];
 			best_score_renderer[1].material.mainTexture = best_score_texture[b];
-			((Renderer) best_score_renderer[1].GetComponent<Renderer>()).enabled = true;
-			((Renderer) best_score_renderer[2].GetComponent<Renderer>()).enabled = false;
-			((Renderer) best_score_renderer[3].GetComponent<Renderer>()).enabled = false;
+			best_score_renderer[1].GetComponent<Renderer>().enabled = true;
+			best_score_renderer[2].GetComponent<Renderer>().enabled = false;
+			best_score_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		 }
 
@@ -103,19 +103,19 @@ public class setscores : MonoBehaviour {
 		if(scores >= 100 && scores <= 999 ){
 			
 			ans	=scores;
-			c = (int)ans/100;
+			c = ans/100;
 			ans-=c*100;
 			
-			b =(int) ans/10;
+			b = ans/10;
 			ans-=b*10;
 			
-			a = (int)ans;
+			a = ans;
 			
 			best_score_renderer[0].material.mainTexture = best_score_texture[a];
 			best_score_renderer[1].material.mainTexture = best_score_texture[b];
 			best_score_renderer[2].material.mainTexture = best_score_texture[c];
-			((Renderer) best_score_renderer[2].GetComponent<Renderer>()).enabled = true;
-			((Renderer) best_score_renderer[3].GetComponent<Renderer>()).enabled = false;
+			best_score_renderer[2].GetComponent<Renderer>().enabled = true;
+			best_score_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		}
 
@@ -123,21 +123,21 @@ public class setscores : MonoBehaviour {
 		if(scores >= 1000 && scores <= 9999 ){
 			
 			ans	=scores;
-			d = (int)ans/1000;
+			d = ans/1000;
 			ans-=d*1000;
-			c = (int)ans/100;
+			c = ans/100;
 			ans-=c*100;
 			
-			b =(int) ans/10;
+			b = ans/10;
 			ans-=b*10;
 			
-			a = (int)ans;
+			a = ans;
 			
 			best_score_renderer[0].material.mainTexture = best_score_texture[a];
 			best_score_renderer[1].material.mainTexture = best_score_texture[b];
 			best_score_renderer[2].material.mainTexture = best_score_texture[c];
 			best_score_renderer[3].material.mainTexture = best_score_texture[d];
-			((Renderer) best_score_renderer[3].GetComponent<Renderer>()).enabled = true;
+			best_score_renderer[3].GetComponent<Renderer>().enabled = true;
 
 		}
 		
@@ -158,23 +158,23 @@ public class setscores : MonoBehaviour {
 		// 0<= scores <=9
 		if( best_score <= 9 ){
 			totalscore_renderer[0].material.mainTexture = best_score_texture[best_score];
-			((Renderer) totalscore_renderer[1].GetComponent<Renderer>()).enabled = false;
-			((Renderer) totalscore_renderer[2].GetComponent<Renderer>()).enabled = false;
-			((Renderer) totalscore_renderer[3].GetComponent<Renderer>()).enabled = false;
+			totalscore_renderer[1].GetComponent<Renderer>().enabled = false;
+			totalscore_renderer[2].GetComponent<Renderer>().enabled = false;
+			totalscore_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		}
 		
 		//10<= scores <=99
 		if(best_score >= 10 && best_score <= 99 ){
-			ans = (int)best_score/10;
+			ans = best_score/10;
 			a = best_score-ans*10;
 			b = ans;
 			
 			totalscore_renderer[0].material.mainTexture = best_score_texture[a];
 			totalscore_renderer[1].material.mainTexture = best_score_texture[b];
-			((Renderer) totalscore_renderer[1].GetComponent<Renderer>()).enabled = true;
-			((Renderer) totalscore_renderer[2].GetComponent<Renderer>()).enabled = false;
-			((Renderer) totalscore_renderer[3].GetComponent<Renderer>()).enabled = false;
+			totalscore_renderer[1].GetComponent<Renderer>().enabled = true;
+			totalscore_renderer[2].GetComponent<Renderer>().enabled = false;
+			totalscore_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		}
 		
@@ -182,19 +182,19 @@ public class setscores : MonoBehaviour {
 		if(best_score >= 100 && best_score <= 999 ){
 			
 			ans	=best_score;
-			c = (int)ans/100;
+			c = ans/100;
 			ans-=c*100;
 			
-			b =(int) ans/10;
+			b = ans/10;
 			ans-=b*10;
 			
-			a = (int)ans;
+			a = ans;
 			
 			totalscore_renderer[0].material.mainTexture = best_score_texture[a];
 			totalscore_renderer[1].material.mainTexture = best_score_texture[b];
 			totalscore_renderer[2].material.mainTexture = best_score_texture[c];
-			((Renderer) totalscore_renderer[2].GetComponent<Renderer>()).enabled = true;
-			((Renderer) totalscore_renderer[3].GetComponent<Renderer>()).enabled = false;
+			totalscore_renderer[2].GetComponent<Renderer>().enabled = true;
+			totalscore_renderer[3].GetComponent<Renderer>().enabled = false;
 			return;
 		}
 		
@@ -202,21 +202,21 @@ public class setscores : MonoBehaviour {
 		if(best_score >= 1000 && best_score <= 9999 ){
 			
 			ans	=best_score;
-			d = (int)ans/1000;
+			d = ans/1000;
 			ans-=d*1000;
-			c = (int)ans/100;
+			c = ans/100;
 			ans-=c*100;
 			
-			b =(int) ans/10;
+			b = ans/10;
 			ans-=b*10;
 			
-			a = (int)ans;
+			a = ans;
 			
 			totalscore_renderer[0].material.mainTexture = best_score_texture[a];
 			totalscore_renderer[1].material.mainTexture = best_score_texture[b];
 			totalscore_renderer[2].material.mainTexture = best_score_texture[c];
 			totalscore_renderer[3].material.mainTexture = best_score_texture[d];
-			((Renderer) totalscore_renderer[3].GetComponent<Renderer>()).enabled = true;
+			totalscore_renderer[3].GetComponent<Renderer>().enabled = true;
 			
 		}
 		
