@@ -357,10 +357,8 @@ public class Shooter : MonoBehaviour {
 		if (is_move_levelfailed)
 		{
 			if (GameObject.Find("levelfailed").transform.position.x> 1.496796f){
-				float x=(GameObject.Find("levelfailed").transform.position.x)-(.5f);
-				
 				Vector3 temp=GameObject.Find("levelfailed").transform.position;
-				temp.x=x;
+				temp.x-=.5f;
 				GameObject.Find("levelfailed").transform.position=temp;
 				
 				
@@ -378,10 +376,8 @@ public class Shooter : MonoBehaviour {
 		if  (GameObject.Find("newrecord").transform.position.z <=94 )
 			
 		{
-			float x=(GameObject.Find("newrecord").transform.position.z)+(3);
-			
 			Vector3 temp=GameObject.Find("newrecord").transform.position;
-			temp.z=x;
+			temp.z+=3;
 			GameObject.Find("newrecord").transform.position=temp;
 			
 			
@@ -734,25 +730,22 @@ public class Shooter : MonoBehaviour {
 	public 	void movehandhelpmodel(){
 		if (levelNo==1 && is_hand_created){
 			if (handhelp.transform.position.y<24.06278f){
-				float y=(handhelp.transform.position.y)+(.05f);
 				Vector3 temp=handhelp.transform.position;
-				temp.y=y;
+				temp.y+=.05f;
 				handhelp.transform.position=temp;
 				
 				
 			}
 			else {
-				float y=21.2562f;
 				Vector3 temp=handhelp.transform.position;
-				temp.y=y;
+				temp.y=21.2562f;
 				handhelp.transform.position=temp;
 				
 			}
 			
 			if (throw_ball_calculation.islaunch_ball){
-				int x=30;
 				Vector3 temp=handhelp.transform.position;
-				temp.x=x;
+				temp.x=30;
 				handhelp.transform.position=temp;
 				
 				

@@ -38,7 +38,6 @@ public class onbackpress : MonoBehaviour {
 		
 		// Update is called once per frame
 	public virtual void Update () {
-		bool gameOverState = true;
 		if(is_back_press && !Shooter.is_game_over)
 			yes_no_come_front();
 		if(is_nobtn_press)
@@ -126,7 +125,7 @@ public class onbackpress : MonoBehaviour {
 					is_nobtn_press=true;
 				}
 				
-				if(Shooter.is_game_over==gameOverState){
+				if(Shooter.is_game_over){
 					score.total_can_falldown = 0;
 					score.scores = 0;
                 	Shooter.total_throw_ball = 0;
@@ -141,20 +140,18 @@ public class onbackpress : MonoBehaviour {
 	public virtual void yes_no_come_front()
 	{
 		if(!(GameObject.Find("yes").transform.position.x>-8.909096f)){
-				float yesX = GameObject.Find("yes").transform.position.x + .8f;
 				Vector3 yesPosition = GameObject.Find("yes").transform.position;
 				
 				
-				yesPosition.x = yesX;
+				yesPosition.x += .8f;
 				
 				GameObject.Find("yes").transform.position = yesPosition;
 		}
 		
 		if(!(GameObject.Find("no").transform.position.x>-8.909096f)){
-				float noX = GameObject.Find("no").transform.position.x + .8f;
 				Vector3 noPosition = GameObject.Find("no").transform.position;
 				
-				noPosition.x = noX;
+				noPosition.x += .8f;
 				
 				GameObject.Find("no").transform.position = noPosition;
 				
@@ -167,21 +164,19 @@ public class onbackpress : MonoBehaviour {
 	{
 		
 		if(!(GameObject.Find("yes").transform.position.x<-16)){
-				float yesX = GameObject.Find("yes").transform.position.x - .8f;
 				Vector3 yesPosition = GameObject.Find("yes").transform.position;
 				
 				
-				yesPosition.x = yesX;
+				yesPosition.x -= .8f;
 				
 				GameObject.Find("yes").transform.position = yesPosition;
 		}
 		
 		if(!(GameObject.Find("no").transform.position.x<-16)){
-				float noX = GameObject.Find("no").transform.position.x - .8f;
 				Vector3 noPosition = GameObject.Find("no").transform.position;
 				
 				
-				noPosition.x = noX;
+				noPosition.x -= .8f;
 				
 				GameObject.Find("no").transform.position = noPosition;
 		}

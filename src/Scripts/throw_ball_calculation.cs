@@ -34,11 +34,10 @@ public class throw_ball_calculation : MonoBehaviour {
 			if(islaunch_ball){				
 				timer = timer + Time.deltaTime;
 				if(hit.collider.tag=="newball"){
-				var newBallX = hit.point.x;
 				Vector3 newBallPosition = GameObject.Find("new_ball").transform.position;
 				
 				
-				newBallPosition.x = newBallX;
+				newBallPosition.x = hit.point.x;
 				
 				GameObject.Find("new_ball").transform.position = newBallPosition;
 				
