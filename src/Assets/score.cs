@@ -57,16 +57,16 @@ public class score : MonoBehaviour
 
     public virtual void showscore()
     {
-        showscore_level2();
-        if (sceneNo == 1) showscore_level1(); else if (sceneNo == 2) showscore_level2(); else if (sceneNo == 3) showscore_level3(); else if (sceneNo == 4) showscore_level4();
+        showscore_scene2();
+        if (sceneNo == 1) showscore_scene1(); else if (sceneNo == 2) showscore_scene2(); else if (sceneNo == 3) showscore_scene3(); else if (sceneNo == 4) showscore_scene4();
     }
 
     public virtual void best_scoreshow()
     {
-        if (sceneNo == 1) best_scoreshow_level1(); else if (sceneNo == 2) best_scoreshow_level2(); else if (sceneNo == 3) best_scoreshow_level3(); else if (sceneNo == 4) best_scoreshow_level4();
+        if (sceneNo == 1) best_scoreshow_scene1(); else if (sceneNo == 2) best_scoreshow_scene2(); else if (sceneNo == 3) best_scoreshow_scene3(); else if (sceneNo == 4) best_scoreshow_scene4();
     }
 
-    public virtual void showscore_level1()
+    public virtual void showscore_scene1()
     {
         if (scores <= 9)
         {
@@ -138,7 +138,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void showscore_level2()
+    public virtual void showscore_scene2()
     {
         if (scores <= 9)
         {
@@ -209,7 +209,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void showscore_level3()
+    public virtual void showscore_scene3()
     {
         if (scores <= 9)
         {
@@ -271,7 +271,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void showscore_level4()
+    public virtual void showscore_scene4()
     {
         if (scores <= 9)
         {
@@ -332,7 +332,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void best_scoreshow_level1()
+    public virtual void best_scoreshow_scene1()
     {
         best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
         Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
@@ -405,7 +405,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void best_scoreshow_level2()
+    public virtual void best_scoreshow_scene2()
     {
         best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
         Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
@@ -479,7 +479,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void best_scoreshow_level3()
+    public virtual void best_scoreshow_scene3()
     {
         best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
         Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
@@ -553,7 +553,7 @@ public class score : MonoBehaviour
         }
     }
 
-    public virtual void best_scoreshow_level4()
+    public virtual void best_scoreshow_scene4()
     {
         best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
         if (best_score <= 9)
