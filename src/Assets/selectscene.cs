@@ -22,7 +22,7 @@ public class selectscene : MonoBehaviour {
 	[System.NonSerialized]
 	static public int selected_scene_index;
 
-	float variable_andle;
+	float touch_start_x;
 	bool is_touchonscreen;
 	bool can_be_moved;
 	
@@ -76,7 +76,7 @@ public class selectscene : MonoBehaviour {
 			{
 				can_be_moved = false;
 				is_touchonscreen = true;
-				variable_andle = checkRay.point.x;
+				touch_start_x = checkRay.point.x;
 				if(checkRay.collider.tag == "left")
 				{	
 					if(finish_first == true){
@@ -120,7 +120,7 @@ public class selectscene : MonoBehaviour {
 			
 			if(is_touchonscreen == true)
 			{
-				if((variable_andle - checkRay.point.x > 5) || (variable_andle - checkRay.point.x < -5))
+				if((touch_start_x - checkRay.point.x > 5) || (touch_start_x - checkRay.point.x < -5))
 				{
 					can_be_moved = true;
 					
@@ -259,9 +259,9 @@ public class selectscene : MonoBehaviour {
 		// check Scene open or not.
 		
 		if(obtotal_score >= Score_get_for_next_scene[current_scene_index]){
-			scorrrr = objsceneno+1	;
+			next_scene_no = objsceneno+1	;
 			
-			PlayerPrefs.SetInt("unlockscene"+ scorrrr , 1);
+			PlayerPrefs.SetInt("unlockscene"+ next_scene_no , 1);
 		}
 		if(PlayerPrefs.GetInt("unlockscene"+objsceneno) == 1){
 			Vector3 lockPosition = lock_renderer.transform.localPosition;
@@ -280,7 +280,7 @@ public class selectscene : MonoBehaviour {
 		}
 	}
 	
-	public int scorrrr;
+	public int next_scene_no;
 	
 	public void openScenewindowshow(int objsceneno)
 	{

@@ -16,8 +16,8 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
 			Shooter.total_throw_ball--;
 			GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
 			Destroy(gameObject);
-			Rigidbody ExtraEffectclaone = Instantiate (ExtraEffect, ob_partical_position.transform.position, Quaternion.Euler (0, 180, 0));
-			ExtraEffectclaone.velocity = 100 * new Vector3(0, 1, 0);
+			Rigidbody ExtraEffectclone = Instantiate (ExtraEffect, ob_partical_position.transform.position, Quaternion.Euler (0, 180, 0));
+			ExtraEffectclone.velocity = 100 * new Vector3(0, 1, 0);
 
 		}
 

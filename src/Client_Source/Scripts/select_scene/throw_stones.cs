@@ -10,7 +10,7 @@ public class throw_stones : MonoBehaviour
     public Rigidbody projectile;
     public Texture2D[] simple_ball_texture;
     private float waittimer;
-    private int random;
+    private int random_position;
     private int random_powerandspeed;
     private bool is_shoot_ball;
     public GameObject _light;
@@ -36,18 +36,18 @@ public class throw_stones : MonoBehaviour
                     waittimer = 0;
                     Application.LoadLevel("mainmenu 1");
                 }
-                Debug.Log("random =" + random);
+                Debug.Log("random =" + random_position);
             }
             if (!is_shoot_ball)
             {
-                random = Random.Range(0, 6);
+                random_position = Random.Range(0, 6);
 
                 is_shoot_ball = true;
                 Rigidbody rigidbody;
 
-                rigidbody = Instantiate(projectile, StartingPosition[random].position, Quaternion.identity);
+                rigidbody = Instantiate(projectile, StartingPosition[random_position].position, Quaternion.identity);
                 random_powerandspeed = Random.Range(0, 6);
-                rigidbody.AddForce((EndingPosition[random].position - StartingPosition[random].position) * Power[random_powerandspeed]);
+                rigidbody.AddForce((EndingPosition[random_position].position - StartingPosition[random_position].position) * Power[random_powerandspeed]);
                 rigidbody.velocity = speed[random_powerandspeed] * new Vector3(0, 1, 0);
                 rigidbody.GetComponent<Renderer>().material.mainTexture = simple_ball_texture[random_powerandspeed];
             }
