@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class score : MonoBehaviour
@@ -334,8 +333,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_scene1()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -407,8 +406,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_scene2()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -481,8 +480,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_scene3()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -555,7 +554,7 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_scene4()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
