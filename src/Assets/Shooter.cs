@@ -199,7 +199,7 @@ public class Shooter : MonoBehaviour {
 					
 					projectilecloned.AddForce((hit.point-transform.position)*power);
 					
-					projectilecloned.velocity=projectileSpeed*new Vector3(0,1,0);
+					projectilecloned.velocity=projectileSpeed*Vector3.up;
 					
 					total_throw_ball++;
 					ball_throw_per_level++;

@@ -104,7 +104,7 @@ public class selectscene : MonoBehaviour {
 			{
 				
 				can_be_moved = false;
-				 transform.eulerAngles = new Vector3(0,0,0);
+				 transform.eulerAngles = Vector3.zero;
 				is_touchonscreen = false;
 				
 				if(checkRay.collider.tag == "selectscene"){

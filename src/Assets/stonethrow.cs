@@ -10,8 +10,8 @@ public class stonethrow : MonoBehaviour {
 	public void Start () {
 
 		Rigidbody instantiatedProjectile = Instantiate<Rigidbody>(projectile, transform.position, transform.rotation);
-		instantiatedProjectile.AddForce(new Vector3(0, 0, 1) * power);
-		instantiatedProjectile.velocity = new Vector3(0, 0, 1) * projectileSpeed;
+		instantiatedProjectile.AddForce(Vector3.forward * power);
+		instantiatedProjectile.velocity = Vector3.forward * projectileSpeed;
 		
 	}
 	

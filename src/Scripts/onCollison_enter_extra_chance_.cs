@@ -17,7 +17,7 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
 			GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
 			Destroy(gameObject);
 			Rigidbody ExtraEffectclone = Instantiate (ExtraEffect, ob_partical_position.transform.position, Quaternion.Euler (0, 180, 0));
-			ExtraEffectclone.velocity = 100 * new Vector3(0, 1, 0);
+			ExtraEffectclone.velocity = 100 * Vector3.up;
 
 		}
 

@@ -48,7 +48,7 @@ public class throw_stones : MonoBehaviour
                 rigidbody = Instantiate(projectile, StartingPosition[random_position].position, Quaternion.identity);
                 random_powerandspeed = Random.Range(0, 6);
                 rigidbody.AddForce((EndingPosition[random_position].position - StartingPosition[random_position].position) * Power[random_powerandspeed]);
-                rigidbody.velocity = speed[random_powerandspeed] * new Vector3(0, 1, 0);
+                rigidbody.velocity = speed[random_powerandspeed] * Vector3.up;
                 rigidbody.GetComponent<Renderer>().material.mainTexture = simple_ball_texture[random_powerandspeed];
             }
         }
